@@ -47,10 +47,10 @@ namespace SASAMSInterfacePrj
 			global::System.Console.WriteLine(global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm"));
 			try
 			{
-				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem = new global::System.IO.StreamWriter(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + "\\SASAMSInterfaceSystem.log", true);
+				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem = new global::System.IO.StreamWriter(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceSystem.log", true);
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Batch processing started");
-				if (Conversions.ToBoolean(Operators.NotObject(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getConfigurationPath(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + "\\SASAMSInterfaceConfiguration.xml"))))
+				if (Conversions.ToBoolean(Operators.NotObject(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getConfigurationPath(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceConfiguration.xml"))))
 				{
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + " " + "Processing cannot continue - missing system configuration path");
@@ -61,9 +61,9 @@ namespace SASAMSInterfacePrj
 				}
 				else
 				{
-					if (global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.FileExists(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + "\\backup\\SASAMSInterfaceControl.mdb"))
+					if (global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.FileExists(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + global::System.IO.Path.DirectorySeparatorChar + "backup" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControl.mdb"))
 					{
-						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.DeleteFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + "\\backup\\SASAMSInterfaceControl.mdb");
+						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.DeleteFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + global::System.IO.Path.DirectorySeparatorChar + "backup" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControl.mdb");
 					}
 					global::System.Collections.Generic.IEnumerator<string> enumerator = null;
 					try
@@ -85,8 +85,8 @@ namespace SASAMSInterfacePrj
 								{
 									if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "o", false) == 0)
 									{
-										global::System.IO.FileInfo fileInfo = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + "\\backup\\SASAMSInterfaceControlPOP.mdb");
-										global::System.IO.FileInfo fileInfo2 = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + "\\SASAMSInterfaceControlPOP.mdb");
+										global::System.IO.FileInfo fileInfo = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + global::System.IO.Path.DirectorySeparatorChar + "backup" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlPOP.mdb");
+										global::System.IO.FileInfo fileInfo2 = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlPOP.mdb");
 										if (fileInfo.Exists && (!fileInfo2.Exists || global::System.DateTime.Compare(fileInfo.LastWriteTime, fileInfo2.LastWriteTime) > 0))
 										{
 											global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(fileInfo.FullName, fileInfo2.FullName, true);
@@ -94,8 +94,8 @@ namespace SASAMSInterfacePrj
 									}
 									if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "p", false) == 0)
 									{
-										global::System.IO.FileInfo fileInfo = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + "\\backup\\SASAMSInterfaceControlProvince.mdb");
-										global::System.IO.FileInfo fileInfo2 = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + "\\SASAMSInterfaceControlProvince.mdb");
+										global::System.IO.FileInfo fileInfo = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + global::System.IO.Path.DirectorySeparatorChar + "backup" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlProvince.mdb");
+										global::System.IO.FileInfo fileInfo2 = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlProvince.mdb");
 										if (fileInfo.Exists && (!fileInfo2.Exists || global::System.DateTime.Compare(fileInfo.LastWriteTime, fileInfo2.LastWriteTime) > 0))
 										{
 											global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(fileInfo.FullName, fileInfo2.FullName, true);
@@ -103,8 +103,8 @@ namespace SASAMSInterfacePrj
 									}
 									if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "s", false) == 0)
 									{
-										global::System.IO.FileInfo fileInfo = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + "\\backup\\SASAMSInterfaceControlSchool.mdb");
-										global::System.IO.FileInfo fileInfo2 = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + "\\SASAMSInterfaceControlSchool.mdb");
+										global::System.IO.FileInfo fileInfo = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + global::System.IO.Path.DirectorySeparatorChar + "backup" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlSchool.mdb");
+										global::System.IO.FileInfo fileInfo2 = new global::System.IO.FileInfo(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlSchool.mdb");
 										if (fileInfo.Exists && (!fileInfo2.Exists || global::System.DateTime.Compare(fileInfo.LastWriteTime, fileInfo2.LastWriteTime) > 0))
 										{
 											global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(fileInfo.FullName, fileInfo2.FullName, true);
@@ -121,9 +121,9 @@ namespace SASAMSInterfacePrj
 									num = checked(num + 1);
 									if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "p", false) == 0)
 									{
-										string text = current.Substring(checked(current.LastIndexOf("\\") + 1));
-										string text2 = current.Substring(0, checked(current.LastIndexOf("\\") - 1));
-										text2 = text2.Substring(0, text2.LastIndexOf("\\")) + "\\SASAMSInterfaceProvinceFailedConfigurations\\";
+										string text = current.Substring(checked(current.LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1));
+										string text2 = current.Substring(0, checked(current.LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) - 1));
+										text2 = text2.Substring(0, text2.LastIndexOf(global::System.IO.Path.DirectorySeparatorChar)) + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceProvinceFailedConfigurations" + global::System.IO.Path.DirectorySeparatorChar;
 										global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.MoveFile(current, text2 + text, true);
 										if (global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.FileExists(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[1].Trim()))
 										{
@@ -159,15 +159,15 @@ namespace SASAMSInterfacePrj
 					}
 					if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "o", false) == 0)
 					{
-						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + "\\SASAMSInterfaceControlPOP.mdb", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + "\\backup\\SASAMSInterfaceControlPOP.mdb", true);
+						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlPOP.mdb", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + global::System.IO.Path.DirectorySeparatorChar + "backup" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlPOP.mdb", true);
 					}
 					if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "p", false) == 0)
 					{
-						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + "\\SASAMSInterfaceControlProvince.mdb", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + "\\backup\\SASAMSInterfaceControlProvince.mdb", true);
+						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlProvince.mdb", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + global::System.IO.Path.DirectorySeparatorChar + "backup" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlProvince.mdb", true);
 					}
 					if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "s", false) == 0)
 					{
-						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + "\\SASAMSInterfaceControlSchool.mdb", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + "\\backup\\SASAMSInterfaceControlSchool.mdb", true);
+						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlSchool.mdb", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + global::System.IO.Path.DirectorySeparatorChar + "backup" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlSchool.mdb", true);
 					}
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Processing terminated normally for " + Conversions.ToString(num2) + " school(s)");
@@ -374,12 +374,12 @@ namespace SASAMSInterfacePrj
 			{
 				if (global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[1].Length > 0 & global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Length > 0)
 				{
-					if (!global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.DirectoryExists(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + "\\logs"))
+					if (!global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.DirectoryExists(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + global::System.IO.Path.DirectorySeparatorChar + "logs"))
 					{
-						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CreateDirectory(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + "\\logs");
+						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CreateDirectory(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + global::System.IO.Path.DirectorySeparatorChar + "logs");
 					}
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyyMMdd_HHmm");
-					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream = new global::System.IO.StreamWriter(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + "\\logs\\SASAMSInterfaceSchool_" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + ".log");
+					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream = new global::System.IO.StreamWriter(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + global::System.IO.Path.DirectorySeparatorChar + "logs" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceSchool_" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + ".log");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "School processing started using database " + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[1]);
 					global::System.Console.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "School processing started using database " + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[1]);
@@ -435,18 +435,18 @@ namespace SASAMSInterfacePrj
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + " " + "Processing for POP configuration file '" + schoolConfigurationfile.Trim() + "' cannot continue - missing file path argument");
 					return false;
 				}
-				if (!global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.DirectoryExists(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + "\\logs"))
+				if (!global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.DirectoryExists(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + global::System.IO.Path.DirectorySeparatorChar + "logs"))
 				{
-					global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CreateDirectory(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + "\\logs");
+					global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CreateDirectory(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + global::System.IO.Path.DirectorySeparatorChar + "logs");
 				}
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyyMMdd_HHmm");
-				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream = new global::System.IO.StreamWriter(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + "\\logs\\SASAMSInterfacePOP_" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + ".log");
+				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream = new global::System.IO.StreamWriter(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Trim() + global::System.IO.Path.DirectorySeparatorChar + "logs" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfacePOP_" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + ".log");
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "School processing started");
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "School processing started");
 				global::System.Console.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "School processing started");
-				int num = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].ToLower().LastIndexOf("\\");
-				if (num > 0 & global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Contains("\\SASAMSInterface\\SASAMSInterfacePOP\\SASAMSInterfacePOPFiles\\"))
+				int num = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].ToLower().LastIndexOf(global::System.IO.Path.DirectorySeparatorChar);
+				if (num > 0 & global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4].Contains(global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterface" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfacePOP" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfacePOPFiles" + global::System.IO.Path.DirectorySeparatorChar))
 				{
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "POP file processing started");
@@ -524,7 +524,7 @@ namespace SASAMSInterfacePrj
 				global::System.Collections.Generic.IEnumerator<string> enumerator = null;
 				try
 				{
-					enumerator = global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.GetFiles(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4] + "\\receiving").GetEnumerator();
+					enumerator = global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.GetFiles(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[4] + global::System.IO.Path.DirectorySeparatorChar + "receiving").GetEnumerator();
 					while (enumerator.MoveNext())
 					{
 						string current = enumerator.Current;
@@ -610,7 +610,7 @@ namespace SASAMSInterfacePrj
 									if (sASAMSInterfaceFTPProcessor.Login())
 									{
 										sASAMSInterfaceFTPProcessor.UploadFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim());
-										global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.MoveFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i], filePath + "\\sent\\" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf("\\") + 1)), true);
+										global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.MoveFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i], filePath + global::System.IO.Path.DirectorySeparatorChar + "sent" + global::System.IO.Path.DirectorySeparatorChar + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1)), true);
 										num = checked(num + 1);
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Sent interface file '" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i] + "' via FTP");
@@ -713,10 +713,10 @@ namespace SASAMSInterfacePrj
 								}
 								if (!flag)
 								{
-									global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.MoveFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i], filePath + "\\errors\\" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf("\\") + 1)), true);
+									global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.MoveFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i], filePath + global::System.IO.Path.DirectorySeparatorChar + "errors" + global::System.IO.Path.DirectorySeparatorChar + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1)), true);
 									global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
-									global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + "  " + "Invalid file name \"" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf("\\") + 1)) + "\" moved to errors");
-									global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + "  " + "Invalid file name \"" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf("\\") + 1)) + "\" moved to errors");
+									global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + "  " + "Invalid file name \"" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1)) + "\" moved to errors");
+									global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + "  " + "Invalid file name \"" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1)) + "\" moved to errors");
 								}
 								else
 								{
@@ -724,7 +724,7 @@ namespace SASAMSInterfacePrj
 									{
 										global::SASAMSInterfaceCLBPrj.SASamsInterfaceHTTPProcessor sASamsInterfaceHTTPProcessor = new global::SASAMSInterfaceCLBPrj.SASamsInterfaceHTTPProcessor(serverAddress.Trim(), "UpdateFileSystemAction");
 										sASamsInterfaceHTTPProcessor.sendFile(userId.Trim(), userPassword.Trim(), global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFileNames[i].Trim(), global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim(), global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber);
-										global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.MoveFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i], filePath + "\\sent\\" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf("\\") + 1)), true);
+										global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.MoveFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i], filePath + global::System.IO.Path.DirectorySeparatorChar + "sent" + global::System.IO.Path.DirectorySeparatorChar + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1)), true);
 										num = checked(num + 1);
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Sent interface file '" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i] + "' via HTTP");
@@ -732,7 +732,7 @@ namespace SASAMSInterfacePrj
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Number of interface files sent so far = " + Conversions.ToString(num));
 										global::System.Collections.ArrayList sentFiles = arrayList;
-										sentFiles.Add(filePath + "\\sent\\" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf("\\") + 1)));
+										sentFiles.Add(filePath + global::System.IO.Path.DirectorySeparatorChar + "sent" + global::System.IO.Path.DirectorySeparatorChar + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1)));
 									}
 									catch (global::System.Exception ex3)
 									{
@@ -753,7 +753,7 @@ namespace SASAMSInterfacePrj
 					global::System.Collections.Generic.IEnumerator<string> enumerator = null;
 					try
 					{
-						enumerator = global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.GetFiles(filePath + "\\sent").GetEnumerator();
+						enumerator = global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.GetFiles(filePath + global::System.IO.Path.DirectorySeparatorChar + "sent").GetEnumerator();
 						while (enumerator.MoveNext())
 						{
 							string current = enumerator.Current;
@@ -764,7 +764,7 @@ namespace SASAMSInterfacePrj
 								string text13 = null;
 								try
 								{
-									text = current.Trim().Substring(checked(current.LastIndexOf("\\") + 1));
+									text = current.Trim().Substring(checked(current.LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1));
 									string text8 = text.Substring(checked(text.IndexOf("_") + 1));
 									text8 = text8.Remove(text8.IndexOf("_"));
 									if (Operators.CompareString(text8, (string)null, false) == 0)
@@ -831,10 +831,10 @@ namespace SASAMSInterfacePrj
 								if (text.StartsWith(text13 + "Interface_"))
 								{
 									global::SASAMSInterfaceCLBPrj.SASamsInterfaceHTTPProcessor sASamsInterfaceHTTPProcessor2 = new global::SASAMSInterfaceCLBPrj.SASamsInterfaceHTTPProcessor(serverAddress.Trim(), "DownloadFileSystemAction");
-									if (sASamsInterfaceHTTPProcessor2.receiveFile(userId.Trim(), userPassword.Trim(), text.Replace(text13 + "Interface", "LURITSFeedbackFile"), filePath + "\\receiving", "sending", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber))
+									if (sASamsInterfaceHTTPProcessor2.receiveFile(userId.Trim(), userPassword.Trim(), text.Replace(text13 + "Interface", "LURITSFeedbackFile"), filePath + global::System.IO.Path.DirectorySeparatorChar + "receiving", "sending", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber))
 									{
 										string text14 = text.Replace(text13 + "Interface", text13 + "ProcessedFile");
-										global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.MoveFile(current, filePath + "\\sent\\" + text14, true);
+										global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.MoveFile(current, filePath + global::System.IO.Path.DirectorySeparatorChar + "sent" + global::System.IO.Path.DirectorySeparatorChar + text14, true);
 										num2 = checked(num2 + 1);
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Received feedback for '" + current + "'");
@@ -848,7 +848,7 @@ namespace SASAMSInterfacePrj
 									}
 									sASamsInterfaceHTTPProcessor2 = new global::SASAMSInterfaceCLBPrj.SASamsInterfaceHTTPProcessor(serverAddress.Trim(), "DownloadFileSystemAction");
 									string text15 = text.Replace(text13 + "Interface", "LURITSFeedbackFile");
-									if (sASamsInterfaceHTTPProcessor2.receiveFile(userId.Trim(), userPassword.Trim(), text15.Replace(".xml", ".txt"), filePath + "\\errors", "sending", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber))
+									if (sASamsInterfaceHTTPProcessor2.receiveFile(userId.Trim(), userPassword.Trim(), text15.Replace(".xml", ".txt"), filePath + global::System.IO.Path.DirectorySeparatorChar + "errors", "sending", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber))
 									{
 										num2 = checked(num2 + 1);
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
@@ -926,15 +926,15 @@ namespace SASAMSInterfacePrj
 			string text = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment;
 			if (Operators.CompareString(text, "o", false) == 0)
 			{
-				return global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.CommonApplicationData) + "\\BralaRel\\SASAMSInterface\\SASAMSInterfacePOP";
+				return global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.CommonApplicationData) + global::System.IO.Path.DirectorySeparatorChar + "BralaRel" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterface" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfacePOP";
 			}
 			if (Operators.CompareString(text, "p", false) == 0)
 			{
-				return global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.CommonApplicationData) + "\\BralaRel\\SASAMSInterface\\SASAMSInterfaceProvince";
+				return global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.CommonApplicationData) + global::System.IO.Path.DirectorySeparatorChar + "BralaRel" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterface" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceProvince";
 			}
 			if (Operators.CompareString(text, "s", false) == 0)
 			{
-				return global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.CommonApplicationData) + "\\BralaRel\\SASAMSInterface\\SASAMSInterfaceSchool";
+				return global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.CommonApplicationData) + global::System.IO.Path.DirectorySeparatorChar + "BralaRel" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterface" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceSchool";
 			}
 			return null;
 		}
@@ -945,17 +945,17 @@ namespace SASAMSInterfacePrj
 			string text = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment;
 			if (Operators.CompareString(text, "o", false) == 0)
 			{
-				return Conversions.ToString(Operators.ConcatenateObject(appDataPath, "\\ControlPOPInterface"));
+				return Conversions.ToString(Operators.ConcatenateObject(appDataPath, global::System.IO.Path.DirectorySeparatorChar + "ControlPOPInterface"));
 			}
 			if (Operators.CompareString(text, "p", false) == 0)
 			{
-				return Conversions.ToString(Operators.ConcatenateObject(appDataPath, "\\ControlProvinceInterface"));
+				return Conversions.ToString(Operators.ConcatenateObject(appDataPath, global::System.IO.Path.DirectorySeparatorChar + "ControlProvinceInterface"));
 			}
 			if (Operators.CompareString(text, "s", false) == 0)
 			{
-				return Conversions.ToString(Operators.ConcatenateObject(appDataPath, "\\ControlSchoolInterface"));
+				return Conversions.ToString(Operators.ConcatenateObject(appDataPath, global::System.IO.Path.DirectorySeparatorChar + "ControlSchoolInterface"));
 			}
-			return Conversions.ToString(Operators.ConcatenateObject(appDataPath, "\\SchoolInterface"));
+			return Conversions.ToString(Operators.ConcatenateObject(appDataPath, global::System.IO.Path.DirectorySeparatorChar + "SchoolInterface"));
 		}
 	}
 }
