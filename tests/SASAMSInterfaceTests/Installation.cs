@@ -14,6 +14,9 @@ public class Installation
 {
 	public static readonly string Root = FindRoot();
 	static readonly string Configuration = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
+
+	// The built assembly of a project of this solution, in the tests' own configuration.
+	public static string Built(string project, string assembly) => Path.Combine(Root, project, "bin", Configuration, "net10.0", assembly + ".dll");
 	public const string Emis = "700123456";
 
 	public readonly string Env, AppData, SysConfig, ControlDatabase, Base, Work, Configs, Database, Files;
@@ -68,7 +71,7 @@ public class Installation
 	public string Run()
 	{
 		ProcessStartInfo info = new("dotnet") { WorkingDirectory = Work, RedirectStandardInput = true, RedirectStandardOutput = true };
-		info.ArgumentList.Add(Path.Combine(Root, "src/SASAMSInterfaceCMD/bin", Configuration, "net10.0/SASAMSInterfaceCMD.dll"));
+		info.ArgumentList.Add(Built("src/SASAMSInterfaceCMD", "SASAMSInterfaceCMD"));
 		using Process process = Process.Start(info);
 		process.StandardInput.Close();
 		string output = process.StandardOutput.ReadToEnd();
@@ -112,7 +115,7 @@ public static class Servers
 
 	public static readonly Lazy<string> Lurits = new(() =>
 	{
-		int port = Start("dotnet", Path.Combine(Installation.Root, "stubs/LURITSServer/bin", new DirectoryInfo(AppContext.BaseDirectory).Parent.Name, "net10.0/LURITSServer.dll"), "--urls", "http://127.0.0.1:{0}", "--folder", LuritsFolder, "--user", User, "--password", Password);
+		int port = Start("dotnet", Installation.Built("stubs/LURITSServer", "LURITSServer"), "--urls", "http://127.0.0.1:{0}", "--folder", LuritsFolder, "--user", User, "--password", Password);
 		return "http://127.0.0.1:" + port;
 	});
 
