@@ -186,12 +186,12 @@ namespace SASAMSInterfacePrj
 				global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex3);
 				global::System.Exception ex4 = ex3;
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
-				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + " " + "Processing cannot continue - " + ex4.Message + ex4.StackTrace);
+				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem?.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + " " + "Processing cannot continue - " + ex4.Message + ex4.StackTrace);
 				global::System.Console.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + " " + "Processing cannot continue - " + ex4.Message + ex4.StackTrace);
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
-				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Batch processing ended");
+				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem?.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Batch processing ended");
 				global::System.Console.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Batch processing ended");
-				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.Close();
+				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem?.Close();
 				global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 			}
 			global::System.Console.WriteLine();
@@ -468,6 +468,7 @@ namespace SASAMSInterfacePrj
 						global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "School processing ended");
 						global::System.Console.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "School processing ended");
 						global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+						global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.Close();
 						return false;
 					}
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.schoolStatusId = "9";
@@ -482,6 +483,7 @@ namespace SASAMSInterfacePrj
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "POP file processing completed with errors");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "School processing ended");
+					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.Close();
 					return false;
 				}
 			}
