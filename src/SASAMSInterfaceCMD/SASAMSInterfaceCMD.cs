@@ -134,7 +134,6 @@ namespace SASAMSInterfacePrj
 											catch (global::System.Exception ex)
 											{
 												global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-												global::System.Exception ex2 = ex;
 												global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.ErrorDBs.Add(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[1].Trim());
 												global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 											}
@@ -214,7 +213,6 @@ namespace SASAMSInterfacePrj
 					catch (global::System.Exception ex)
 					{
 						global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-						global::System.Exception ex2 = ex;
 						global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine("Could not remove file : " + text + " please remove after completion after updated folder.");
 						global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 					}
@@ -347,8 +345,7 @@ namespace SASAMSInterfacePrj
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.xmlArgs[0].Trim().ToLower();
 				if (global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment.Length != 1 | (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "o", false) != 0 & Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "p", false) != 0 & Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "s", false) != 0))
 				{
-					global::System.IO.StreamWriter systemLog = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem;
-					string[] obj = new string[]
+					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(string.Concat(new string[]
 					{
 						global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow,
 						"  ",
@@ -359,8 +356,7 @@ namespace SASAMSInterfacePrj
 						"' cannot continue - the processing environment value '",
 						global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment,
 						"' is invalid"
-					};
-					systemLog.WriteLine(string.Concat(obj));
+					}));
 					return false;
 				}
 			}
@@ -458,7 +454,6 @@ namespace SASAMSInterfacePrj
 					catch (global::System.Exception ex)
 					{
 						global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-						global::System.Exception ex2 = ex;
 						global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 						global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + " " + "The EMIS folder is invalid ");
 						global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
@@ -504,8 +499,7 @@ namespace SASAMSInterfacePrj
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "File transmission processing completed");
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
-				global::System.IO.StreamWriter schoolLog = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream;
-				string[] obj = new string[]
+				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(string.Concat(new string[]
 				{
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow,
 					"  ",
@@ -518,8 +512,7 @@ namespace SASAMSInterfacePrj
 					"', environment '",
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment,
 					"'"
-				};
-				schoolLog.WriteLine(string.Concat(obj));
+				}));
 			}
 			if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "p", false) == 0 & global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor != null)
 			{
@@ -652,11 +645,11 @@ namespace SASAMSInterfacePrj
 									string text = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFileNames[i].Trim();
 									string text2 = text.Substring(checked(text.IndexOf("_") + 1));
 									text2 = text2.Remove(text2.IndexOf("_"));
-									if (Operators.CompareString(text2, (string)null, false) == 0)
+									if (Operators.CompareString(text2, null, false) == 0)
 									{
 										flag = false;
 									}
-									else if (Operators.CompareString(text2.ToString(), "", false) == 0)
+									else if (Operators.CompareString(text2, "", false) == 0)
 									{
 										flag = false;
 									}
@@ -769,11 +762,11 @@ namespace SASAMSInterfacePrj
 									text = current.Trim().Substring(checked(current.LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1));
 									string text8 = text.Substring(checked(text.IndexOf("_") + 1));
 									text8 = text8.Remove(text8.IndexOf("_"));
-									if (Operators.CompareString(text8, (string)null, false) == 0)
+									if (Operators.CompareString(text8, null, false) == 0)
 									{
 										continue;
 									}
-									if (Operators.CompareString(text8.ToString(), "", false) == 0)
+									if (Operators.CompareString(text8, "", false) == 0)
 									{
 										continue;
 									}
@@ -902,7 +895,6 @@ namespace SASAMSInterfacePrj
 				catch (global::System.Exception ex)
 				{
 					global::Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-					global::System.Exception ex2 = ex;
 					global::Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
 			}
