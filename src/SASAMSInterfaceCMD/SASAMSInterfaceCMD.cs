@@ -34,12 +34,10 @@ namespace SASAMSInterfacePrj
 		[global::System.STAThread]
 		public static void Main(string[] cmdArgs)
 		{
-			bool flag = false;
-			bool flag2 = false;
-			int num = 0;
-			int num2 = 0;
-			flag = false;
-			flag2 = false;
+			bool configurationFileFound = false;
+			bool controlBackupChecked = false;
+			int failedSchools = 0;
+			int succeededSchools = 0;
 			global::System.Console.ForegroundColor = global::System.ConsoleColor.Red;
 			global::System.Console.BackgroundColor = global::System.ConsoleColor.White;
 			global::System.Console.Clear();
@@ -72,16 +70,16 @@ namespace SASAMSInterfacePrj
 						while (enumerator.MoveNext())
 						{
 							string current = enumerator.Current;
-							flag = true;
+							configurationFileFound = true;
 							if (Conversions.ToBoolean(Operators.NotObject(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSchoolConfiguration(current.Trim()))))
 							{
 								global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 								global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + " " + "Processing for school configuration file '" + current.Trim() + "' cannot continue - missing system configuration arguments");
-								num = checked(num + 1);
+								failedSchools = checked(failedSchools + 1);
 							}
 							else
 							{
-								if (!flag2)
+								if (!controlBackupChecked)
 								{
 									if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "o", false) == 0)
 									{
@@ -110,15 +108,15 @@ namespace SASAMSInterfacePrj
 											global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(fileInfo.FullName, fileInfo2.FullName, true);
 										}
 									}
-									flag2 = true;
+									controlBackupChecked = true;
 								}
 								if (Conversions.ToBoolean(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processSchool(current)))
 								{
-									num2 = checked(num2 + 1);
+									succeededSchools = checked(succeededSchools + 1);
 								}
 								else
 								{
-									num = checked(num + 1);
+									failedSchools = checked(failedSchools + 1);
 									if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "p", false) == 0)
 									{
 										string text = current.Substring(checked(current.LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1));
@@ -150,7 +148,7 @@ namespace SASAMSInterfacePrj
 							enumerator.Dispose();
 						}
 					}
-					if (!flag)
+					if (!configurationFileFound)
 					{
 						global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 						global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "No configuration files found for school processing");
@@ -169,10 +167,10 @@ namespace SASAMSInterfacePrj
 						global::SASAMSInterfacePrj.My.MyProject.Computer.FileSystem.CopyFile(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath() + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlSchool.mdb", global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getAppDataPath() + global::System.IO.Path.DirectorySeparatorChar + "backup" + global::System.IO.Path.DirectorySeparatorChar + "SASAMSInterfaceControlSchool.mdb", true);
 					}
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
-					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Processing terminated normally for " + Conversions.ToString(num2) + " school(s)");
+					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Processing terminated normally for " + Conversions.ToString(succeededSchools) + " school(s)");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
-					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Processing terminated abnormally for " + Conversions.ToString(num) + " school(s)");
-					global::System.Console.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Processing terminated abnormally for " + Conversions.ToString(num) + " school(s)");
+					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Processing terminated abnormally for " + Conversions.ToString(failedSchools) + " school(s)");
+					global::System.Console.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Processing terminated abnormally for " + Conversions.ToString(failedSchools) + " school(s)");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Batch processing ended");
 					global::System.Console.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Batch processing ended");
