@@ -544,18 +544,18 @@ namespace SASAMSInterfacePrj
 
 		private static void createInterface(string databasePath, string databaseUserId, string databasePassword, string filePath)
 		{
-			bool flag = true;
+			bool validEmisNumber = true;
 			global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor = new global::SASAMSInterfaceCLBPrj.SASamsInterfaceProcessor();
-			string text = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.createInterfaceFiles(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath(), databasePath.Trim(), databaseUserId, databasePassword, filePath.Trim(), global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment);
+			string errorMessage = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.createInterfaceFiles(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.getSysConfigPath(), databasePath.Trim(), databaseUserId, databasePassword, filePath.Trim(), global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment);
 			global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getEmisNumber;
 			if (global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber.Length != 9 || !int.TryParse(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber, out var _) || global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber.StartsWith("0"))
 			{
-				flag = false;
+				validEmisNumber = false;
 			}
-			if (Operators.CompareString(text, "", false) == 0)
+			if (Operators.CompareString(errorMessage, "", false) == 0)
 			{
 				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.schoolStatusId = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getSchoolStatusId;
-				if (!flag)
+				if (!validEmisNumber)
 				{
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "ERROR" + " " + "Invalid EMIS Number " + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber);
@@ -564,8 +564,8 @@ namespace SASAMSInterfacePrj
 			}
 			else
 			{
-				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingMessage = text;
-				if (!flag)
+				global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingMessage = errorMessage;
+				if (!validEmisNumber)
 				{
 					global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingMessage = global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingMessage + " And invalid EMIS Number " + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.emisNumber;
 				}
