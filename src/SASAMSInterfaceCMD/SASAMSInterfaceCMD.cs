@@ -575,7 +575,7 @@ namespace SASAMSInterfacePrj
 
 		private static void postFile(string filePath, string postMode, string serverAddress, string rootDirectory, string userId, string userPassword, string serverPort)
 		{
-			global::System.Collections.ArrayList arrayList = new global::System.Collections.ArrayList();
+			global::System.Collections.ArrayList sentFiles = new global::System.Collections.ArrayList();
 			bool flag = true;
 			if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "o", false) == 0)
 			{
@@ -724,7 +724,6 @@ namespace SASAMSInterfacePrj
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestreamSystem.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Sent interface file '" + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i] + "' via HTTP");
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow = global::Microsoft.VisualBasic.Strings.Format(global::System.DateTime.Now, "yyyy/MM/dd HH:mm");
 										global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.writestream.WriteLine(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.dateNow + "  " + "INFO" + "  " + "Number of interface files sent so far = " + Conversions.ToString(num));
-										global::System.Collections.ArrayList sentFiles = arrayList;
 										sentFiles.Add(filePath + global::System.IO.Path.DirectorySeparatorChar + "sent" + global::System.IO.Path.DirectorySeparatorChar + global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].Trim().Substring(checked(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.interfaceProcessor.getFilePaths[i].LastIndexOf(global::System.IO.Path.DirectorySeparatorChar) + 1)));
 									}
 									catch (global::System.Exception ex3)
@@ -740,7 +739,7 @@ namespace SASAMSInterfacePrj
 						}
 					}
 				}
-				arrayList.Sort();
+				sentFiles.Sort();
 				if (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.schoolStatusId, "9", false) == 0 & Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "o", false) == 0 | (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.schoolStatusId, "1", false) == 0 & Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "s", false) == 0) | (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.schoolStatusId, "3", false) == 0 & Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "p", false) == 0) | (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.schoolStatusId, "7", false) == 0 & Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "p", false) == 0) | (Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.schoolStatusId, "8", false) == 0 & Operators.CompareString(global::SASAMSInterfacePrj.SASAMSInterfaceMainCMD.processingEnvironment, "s", false) == 0))
 				{
 					global::System.Collections.Generic.IEnumerator<string> enumerator = null;
@@ -750,7 +749,7 @@ namespace SASAMSInterfacePrj
 						while (enumerator.MoveNext())
 						{
 							string current = enumerator.Current;
-							int num3 = arrayList.BinarySearch(current);
+							int num3 = sentFiles.BinarySearch(current);
 							if (num3 < 0)
 							{
 								string text = null;
